@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using AppcationExceptions;
-using Translator;
 using Translator.Readers;
 using Xunit;
 
@@ -39,7 +38,6 @@ namespace Translator.Tests
             string first = "first " + Guid.NewGuid();
             Assert.Equal(Environments.UnknowMessageString, ExceptionTranslator.UnknowException(new Exception(first)));
             string log = ReadLog();
-            Assert.Contains("Exception: System.Exception: " + first, log);
             Assert.Matches("Date:.*\\r?\\nException: System.Exception: " + first, log);
             Assert.EndsWith("-----------" + Environment.NewLine, log);
 
