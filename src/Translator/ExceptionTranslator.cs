@@ -45,28 +45,29 @@ namespace Translator
                         string ffile = appFileInfo.Directory.FullName + "\\log.txt";
                         // Append mode creates log.txt on first use and adds to it afterwards, so
                         // entries from earlier runs are kept.
-                        FileStream fs = new FileStream(ffile, FileMode.Append, FileAccess.Write);
-                        TextWriter textout = new StreamWriter(fs);
-
-                        // Each entry is the date, the exception and its first inner exception,
-                        // closed by a dashed separator line.
-                        textout.WriteLine("Date:" + DateTime.Now.ToString());
-                        textout.WriteLine("Exception: " + e.ToString());
-                        textout.WriteLine("StackTrace: " + e.StackTrace);
-                        textout.WriteLine("Message: " + e.Message);
-                        textout.WriteLine("Source :" + e.Source);
-                        if (e.InnerException != null)
+                        using (FileStream fs = new FileStream(ffile, FileMode.Append, FileAccess.Write))
+                        using (TextWriter textout = new StreamWriter(fs))
                         {
-                            textout.WriteLine("----->Inner Exception: " + e.InnerException.ToString());
-                            textout.WriteLine("----->Inner StackTrace: " + e.InnerException.StackTrace);
-                            textout.WriteLine("----->Inner Message: " + e.InnerException.Message);
-                            textout.WriteLine("----->Inner Source :" + e.InnerException.Source);
+                            // Each entry is the date, the exception and its first inner exception,
+                            // closed by a dashed separator line.
+                            textout.WriteLine("Date:" + DateTime.Now.ToString());
+                            textout.WriteLine("Exception: " + e.ToString());
+                            textout.WriteLine("StackTrace: " + e.StackTrace);
+                            textout.WriteLine("Message: " + e.Message);
+                            textout.WriteLine("Source :" + e.Source);
+                            if (e.InnerException != null)
+                            {
+                                textout.WriteLine("----->Inner Exception: " + e.InnerException.ToString());
+                                textout.WriteLine("----->Inner StackTrace: " + e.InnerException.StackTrace);
+                                textout.WriteLine("----->Inner Message: " + e.InnerException.Message);
+                                textout.WriteLine("----->Inner Source :" + e.InnerException.Source);
+                            }
+                            textout.WriteLine("----------------------------------------------------");
+                            // Flush before Close so the entry reaches the file before the stream is
+                            // released.
+                            textout.Flush();
+                            textout.Close();
                         }
-                        textout.WriteLine("----------------------------------------------------");
-                        // Flush before Close so the entry reaches the file before the stream is
-                        // released.
-                        textout.Flush();
-                        textout.Close();
                     }
                 }
             }

@@ -71,41 +71,43 @@ namespace Translator.Readers
             // rebuild, not a file copy.
             Assembly assembly = GetType().Assembly;
             Stream inputStream = assembly.GetManifestResourceStream("Translator.TextForlders.TextFile.txt");
-            TextReader freader = new StreamReader(inputStream);
-            string checkLine = "";
-            string key = "";
-            int indexOfKey = -1;
-            int readedid = 0;
-            // Lines have the form "id=text"; blank lines and lines without "=" are skipped.
-            while (freader.Peek() >= 0)
+            using (TextReader freader = new StreamReader(inputStream))
             {
-                checkLine = freader.ReadLine();
-                if (checkLine == "")
+                string checkLine = "";
+                string key = "";
+                int indexOfKey = -1;
+                int readedid = 0;
+                // Lines have the form "id=text"; blank lines and lines without "=" are skipped.
+                while (freader.Peek() >= 0)
                 {
-                    continue;
-                }
-                indexOfKey = checkLine.IndexOf("=");
-                if (indexOfKey < 0)
-                {
-                    continue;
-                }
-                // Only the part before the first "=" is the key, so the text itself may contain
-                // "=". Example: "12=a=b" gives "a=b" for id 12.
-                key = checkLine.Substring(0, indexOfKey);
-               
-                // Keys that are not integers are ignored, which allows comment lines like "#x=y".
-                if (int.TryParse(key, out readedid))
-                {
-                    if (readedid == idMessage)
+                    checkLine = freader.ReadLine();
+                    if (checkLine == "")
                     {
-                        // The first matching line wins; later duplicates of the same id are never
-                        // reached.
-                        return checkLine.Substring(indexOfKey + 1);
+                        continue;
+                    }
+                    indexOfKey = checkLine.IndexOf("=");
+                    if (indexOfKey < 0)
+                    {
+                        continue;
+                    }
+                    // Only the part before the first "=" is the key, so the text itself may contain
+                    // "=". Example: "12=a=b" gives "a=b" for id 12.
+                    key = checkLine.Substring(0, indexOfKey);
+                   
+                    // Keys that are not integers are ignored, which allows comment lines like "#x=y".
+                    if (int.TryParse(key, out readedid))
+                    {
+                        if (readedid == idMessage)
+                        {
+                            // The first matching line wins; later duplicates of the same id are never
+                            // reached.
+                            return checkLine.Substring(indexOfKey + 1);
+                        }
                     }
                 }
+                // Unknown ids give an empty string, not an error.
+                return "";
             }
-            // Unknown ids give an empty string, not an error.
-            return "";
         }
     }
 }
