@@ -59,7 +59,7 @@ namespace Translator.Readers
     class EmbeddedTextFileReader : AbstractReader
     {
         private const string fileName = "Translator.TextForlders.TextFile.txt";
-        private const string key = "=";
+        private const string separator = "=";
         /// <summary>
         /// Get an Configure of Translator from File.
         /// </summary>
@@ -70,12 +70,12 @@ namespace Translator.Readers
             // The table is read from the assembly's embedded resource each call, so edits need a
             // rebuild, not a file copy.
             Assembly assembly = GetType().Assembly;
-            Stream inputStream = assembly.GetManifestResourceStream("Translator.TextForlders.TextFile.txt");
+            Stream inputStream = assembly.GetManifestResourceStream(fileName);
             using (TextReader freader = new StreamReader(inputStream))
             {
                 string checkLine = "";
                 string key = "";
-                int indexOfKey = -1;
+                int indexOfSeparator = -1;
                 int readedid = 0;
                 // Lines have the form "id=text"; blank lines and lines without "=" are skipped.
                 while (freader.Peek() >= 0)
@@ -85,14 +85,14 @@ namespace Translator.Readers
                     {
                         continue;
                     }
-                    indexOfKey = checkLine.IndexOf("=");
-                    if (indexOfKey < 0)
+                    indexOfSeparator = checkLine.IndexOf(separator);
+                    if (indexOfSeparator < 0)
                     {
                         continue;
                     }
                     // Only the part before the first "=" is the key, so the text itself may contain
                     // "=". Example: "12=a=b" gives "a=b" for id 12.
-                    key = checkLine.Substring(0, indexOfKey);
+                    key = checkLine.Substring(0, indexOfSeparator);
                    
                     // Keys that are not integers are ignored, which allows comment lines like "#x=y".
                     if (int.TryParse(key, out readedid))
@@ -101,7 +101,7 @@ namespace Translator.Readers
                         {
                             // The first matching line wins; later duplicates of the same id are never
                             // reached.
-                            return checkLine.Substring(indexOfKey + 1);
+                            return checkLine.Substring(indexOfSeparator + 1);
                         }
                     }
                 }
