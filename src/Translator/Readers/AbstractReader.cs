@@ -46,10 +46,7 @@ namespace Translator.Readers
         /// <returns></returns>
         public static AbstractReader getReader()
         {
-            AbstractReader myReader = new EmbeddedTextFileReader();
-            myReader = (EmbeddedTextFileReader)myReader;
-            
-            return myReader;
+            return new EmbeddedTextFileReader();
         }
     }
 
