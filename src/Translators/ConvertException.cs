@@ -8,18 +8,17 @@ namespace Translators
         {
             if (e != null)
             {
-                AppcationExceptions.CommonException ex = e;
                 // Codes of zero or below are not looked up; the exception's own message is used
                 // instead.
-                if (ex != null && ex.ErrorCode > 0)
+                if (e != null && e.ErrorCode > 0)
                 {
                     AbstractReader reader = AbstractReader.getReader(ReaderTypes.EmbeddedText);
                     // Code 1042 is rethrown to the caller instead of being translated.
-                    if (ex.ErrorCode == 1042)
+                    if (e.ErrorCode == 1042)
                     {
                         throw e;
                     }
-                    return reader.getString(ex.ErrorCode);
+                    return reader.getString(e.ErrorCode);
                 }
                 else
                     return e.Message;
