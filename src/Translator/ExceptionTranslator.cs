@@ -42,10 +42,10 @@ namespace Translator
                 {
                     if (e != null)
                     {
-                        string ffile = appFileInfo.Directory.FullName + "\\log.txt";
+                        string logFilePath = appFileInfo.Directory.FullName + "\\log.txt";
                         // Append mode creates log.txt on first use and adds to it afterwards, so
                         // entries from earlier runs are kept.
-                        using (FileStream fs = new FileStream(ffile, FileMode.Append, FileAccess.Write))
+                        using (FileStream fs = new FileStream(logFilePath, FileMode.Append, FileAccess.Write))
                         using (TextWriter textout = new StreamWriter(fs))
                         {
                             // Each entry is the date, the exception and its first inner exception,
